@@ -10,5 +10,6 @@ namespace ErrorLoggingModel
         , Warning
         , HighLevelDebug
         , GranularDebug
+        , Information
     }
 }

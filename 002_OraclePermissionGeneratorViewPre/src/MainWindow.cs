@@ -219,21 +219,18 @@ namespace OraclePermissionGeneratorViewPresenterModel
 
 			switch (errorSeverityLevel)
 			{
-				// Expected and unexpected errors share the Hand icon. WARNING_EXPECTED and
-				// INFORMATION share Asterisk, and only WARNING_UNEXPECTED uses Exclamation.
-				case ErrorLoggingModel.ErrorSeverity.ERROR_UNEXPECTED:
+				// Critical and Serious share the Hand icon, Warning uses Exclamation and
+				// Information Asterisk.
+				case ErrorLoggingModel.ErrorSeverity.Critical:
 					icon = MessageBoxIcon.Hand;
 					break;
-				case ErrorLoggingModel.ErrorSeverity.ERROR_EXPECTED:
+				case ErrorLoggingModel.ErrorSeverity.Serious:
 					icon = MessageBoxIcon.Hand;
 					break;
-				case ErrorLoggingModel.ErrorSeverity.WARNING_UNEXPECTED:
+				case ErrorLoggingModel.ErrorSeverity.Warning:
 					icon = MessageBoxIcon.Exclamation;
 					break;
-				case ErrorLoggingModel.ErrorSeverity.WARNING_EXPECTED:
-					icon = MessageBoxIcon.Asterisk;
-					break;
-				case ErrorLoggingModel.ErrorSeverity.INFORMATION:
+				case ErrorLoggingModel.ErrorSeverity.Information:
 					icon = MessageBoxIcon.Asterisk;
 					break;
 			}

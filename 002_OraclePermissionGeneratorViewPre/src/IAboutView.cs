@@ -1,0 +1,8 @@
+namespace OraclePermissionGeneratorViewPresenterModel
+{
+    public interface IAboutView : ISolitaryView
+    {
+        string ApplicationName { set; }
+        string ContactEmail { set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace OraclePermissionGeneratorViewPresenterModel
+{
+    public interface IRemoveStringMapperErrorView : ISolitaryView
+    {
+        string ViewTitle { set; }
+        string Message { set; }
+        List<string> ReferencedItems { set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace OraclePermissionGeneratorViewPresenterModel
+{
+    public interface ISetDefaultObjectOwnerView : ISolitaryView
+    {
+        void PopulateDefaultObjectOwner(string defaultObjectOwner);
+    }
+}

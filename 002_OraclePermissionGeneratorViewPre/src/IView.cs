@@ -1,0 +1,7 @@
+namespace OraclePermissionGeneratorViewPresenterModel
+{
+    public interface IView
+    {
+        void SetPresenter(IOraclePermissionGeneratorPresenter presenter);
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace GenericClassLibrary
+{
+    /// <summary>
+    /// Dispose pattern base: subclasses release their resources in Dispose(bool).
+    /// </summary>
+    public abstract class DisposableBase : IDisposable
+    {
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GenericClassLibrary
+{
+    public interface IWorkerThreadHandler
+    {
+        void StartWork();
+    }
+}

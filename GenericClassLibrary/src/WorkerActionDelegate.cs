@@ -1,0 +1,4 @@
+namespace GenericClassLibrary
+{
+    public delegate void WorkerActionDelegate();
+}

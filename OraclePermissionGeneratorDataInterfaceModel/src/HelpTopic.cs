@@ -1,0 +1,11 @@
+namespace OraclePermissionGeneratorDataInterfaceModel
+{
+    public enum HelpTopic
+    {
+        MainPage,
+        AddObjectView,
+        StatisticsView,
+        SetDefaultObjectOwnerView,
+        Tutorial
+    }
+}

@@ -1,0 +1,26 @@
+namespace OraclePermissionGeneratorDataModel
+{
+    public class GenerateableOracleObjectPermissionSet : IGenerateableOracleObjectPermissionSet
+    {
+        public GenerateableOracleObjectPermissionSet(string objectName, string objectType, string objectOwner,
+                                                     bool addFlag, bool removeFlag, RoleToPermissionMapCollection objectPermissions)
+        {
+            ObjectName = objectName;
+            ObjectType = objectType;
+            ObjectOwner = objectOwner;
+            AddFlag = addFlag;
+            RemoveFlag = removeFlag;
+            Permissions = objectPermissions;
+        }
+
+        public string ObjectName { get; private set; }
+        public string ObjectType { get; private set; }
+        public string ObjectOwner { get; private set; }
+        public bool AddFlag { get; set; }
+        public bool RemoveFlag { get; set; }
+        public RoleToPermissionMapCollection Permissions { get; private set; }
+
+        public IRoleToPermissionMapCollection ObjectPermissions
+        { get { return Permissions; } }
+    }
+}

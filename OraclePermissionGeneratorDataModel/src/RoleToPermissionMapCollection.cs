@@ -1,0 +1,6 @@
+namespace OraclePermissionGeneratorDataModel
+{
+    public class RoleToPermissionMapCollection : StringMapperCollection, IRoleToPermissionMapCollection
+    {
+    }
+}

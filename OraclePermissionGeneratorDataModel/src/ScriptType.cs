@@ -1,0 +1,8 @@
+namespace OraclePermissionGeneratorDataModel
+{
+    public enum ScriptType
+    {
+        ROLLOUT,
+        ROLLBACK
+    }
+}
