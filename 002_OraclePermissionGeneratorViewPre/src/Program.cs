@@ -23,22 +23,34 @@ namespace OraclePermissionGeneratorViewPresenterModel
             using (ApplicationErrorLogger errorLog = new ApplicationErrorLogger(SettingPath("ErrorLogFilePath")))
             {
                 errorLog.OpenLog();
-                MainWindow mainWindow = new MainWindow();
                 IOraclePermissionGeneratorDataInterfaceLayer dataInterfaceLayer =
                     new OraclePermissionGeneratorDataInterfaceLayer(ConfigurationManager.AppSettings["ApplicationName"],
                                                                     ConfigurationManager.AppSettings["ContactEmail"],
                                                                     SettingPath("HelpFilePath"));
-                OraclePermissionGeneratorPresenter presenter =
-                    new OraclePermissionGeneratorPresenter(mainWindow, mainWindow.ObjectView, mainWindow.PermissionView,
-                                                           dataInterfaceLayer, errorLog);
-                mainWindow.SetPresenter(presenter);
-                // MainWindow.SetPresenter hands the presenter to the permission view only; the
-                // object view needs it for Set Add All and Set Remove All.
-                mainWindow.ObjectView.SetPresenter(presenter);
+                MainWindow mainWindow = new MainWindow();
+                CreatePresenter(mainWindow, dataInterfaceLayer, errorLog);
                 Application.Run(mainWindow);
                 errorLog.CloseLog();
                 errorLog.DeleteLog();
             }
+        }
+
+        /// <summary>
+        /// Creates the presenter over the main window, the data interface layer and the error log,
+        /// and hands it to the window and its object view.
+        /// </summary>
+        public static OraclePermissionGeneratorPresenter CreatePresenter(MainWindow mainWindow,
+                                                                         IOraclePermissionGeneratorDataInterfaceLayer dataInterfaceLayer,
+                                                                         IApplicationErrorLogger errorLog)
+        {
+            OraclePermissionGeneratorPresenter presenter =
+                new OraclePermissionGeneratorPresenter(mainWindow, mainWindow.ObjectView, mainWindow.PermissionView,
+                                                       dataInterfaceLayer, errorLog);
+            mainWindow.SetPresenter(presenter);
+            // MainWindow.SetPresenter hands the presenter to the permission view only; the object
+            // view needs it for Set Add All and Set Remove All.
+            mainWindow.ObjectView.SetPresenter(presenter);
+            return presenter;
         }
 
         private static string SettingPath(string key)
