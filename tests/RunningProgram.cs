@@ -12,17 +12,38 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The program joined as Program.Main joins it, its main window running on a thread of its own.
-/// A test acts as the user: it clicks the windows' own controls and answers their dialogs.
+/// The program joined as Program.Main joins it, its main window shown on the tests' one UI thread
+/// (Mono posts BackgroundWorker results to the first UI thread of the process). A test acts as
+/// the user: it clicks the windows' own controls and answers their dialogs.
 /// </summary>
 public sealed class RunningProgram : IDisposable
 {
+    private static readonly Control ui = StartUiThread();
+
     public MainWindow MainWindow;
     public OraclePermissionGeneratorPresenter Presenter;
     public OraclePermissionGeneratorDataInterfaceLayer Layer;
     public ApplicationErrorLogger ErrorLog;
     public string LogPath = Path.GetTempFileName();
-    private Thread uiThread;
+    public volatile bool Closed;
+
+    private static Control StartUiThread()
+    {
+        Control control = null;
+        ManualResetEvent ready = new ManualResetEvent(false);
+        Thread thread = new Thread(delegate()
+        {
+            control = new Control();
+            control.CreateControl();
+            ready.Set();
+            Application.Run();
+        });
+        thread.IsBackground = true;
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        ready.WaitOne();
+        return control;
+    }
 
     public RunningProgram()
     {
@@ -30,31 +51,26 @@ public sealed class RunningProgram : IDisposable
             Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OraclePermissionGeneratorHelp.html"));
         ErrorLog = new ApplicationErrorLogger(LogPath);
         ErrorLog.OpenLog();
-        ManualResetEvent shown = new ManualResetEvent(false);
-        uiThread = new Thread(delegate()
+        Get(delegate
         {
             MainWindow = new MainWindow();
             Presenter = Program.CreatePresenter(MainWindow, Layer, ErrorLog);
-            MainWindow.Shown += delegate { shown.Set(); };
-            Application.Run(MainWindow);
+            MainWindow.FormClosed += delegate { Closed = true; };
+            MainWindow.Show();
+            return true;
         });
-        uiThread.SetApartmentState(ApartmentState.STA);
-        uiThread.Start();
-        Assert.True(shown.WaitOne(20000), "main window not shown");
     }
-
-    public bool Closed { get { return !uiThread.IsAlive; } }
 
     /// <summary>What a user's click starts: it may open a modal window, so it is not awaited.</summary>
     public void Do(MethodInvoker action)
     {
-        MainWindow.BeginInvoke(action);
+        ui.BeginInvoke(action);
     }
 
     public T Get<T>(Func<T> read)
     {
         T result = default(T);
-        MainWindow.Invoke((MethodInvoker)delegate { result = read(); });
+        ui.Invoke((MethodInvoker)delegate { result = read(); });
         return result;
     }
 
@@ -65,7 +81,8 @@ public sealed class RunningProgram : IDisposable
             if (!Closed && Get(condition)) { return; }
             Thread.Sleep(20);
         }
-        Assert.Fail("timed out waiting for " + what);
+        Assert.Fail("timed out waiting for " + what + "; open: " + (Closed ? "closed" : string.Join(", ",
+            Get(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-") + (f.Enabled ? "e" : "d"))))));
     }
 
     public Form Window(Func<Form, bool> match, string what)
@@ -104,10 +121,14 @@ public sealed class RunningProgram : IDisposable
 
     public void Click(object owner, string controlName)
     {
-        object control = Field<object>(owner, controlName);
+        Click(Field<object>(owner, controlName));
+    }
+
+    public void Click(object control)
+    {
         // As a user, it waits for a disabled control to be enabled again.
         Until(() => control is Control ? ((Control)control).Enabled
-                                       : ((ToolStripItem)control).Enabled && MainWindowEnabled(), controlName + " to be enabled");
+                                       : ((ToolStripItem)control).Enabled && MainWindowEnabled(), control + " to be enabled");
         Do(delegate
         {
             if (control is ToolStripItem) { ((ToolStripItem)control).PerformClick(); }
@@ -163,19 +184,18 @@ public sealed class RunningProgram : IDisposable
 
     public void Dispose()
     {
+        // Windows left open are closed, the latest first, before the program exits.
+        Form window;
+        while (!Closed && (window = Get(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f != MainWindow && f.Visible))) != null)
+        {
+            Do(delegate { window.Close(); });
+            Until(() => !window.Visible, "a window to close");
+        }
         if (!Closed)
         {
-            // Windows left open are closed, the latest first, before the program exits.
-            Do(delegate
-            {
-                foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => f != MainWindow && f.Visible).Reverse().ToList())
-                {
-                    window.Close();
-                }
-                Presenter.Exit(false);
-            });
+            Do(delegate { Presenter.Exit(false); });
         }
-        uiThread.Join(20000);
+        for (int i = 0; i < 500 && !Closed; i++) { Thread.Sleep(20); }
         ErrorLog.Dispose();
         File.Delete(LogPath);
     }
