@@ -78,7 +78,7 @@ public sealed class RunningProgram : IDisposable
     {
         for (int i = 0; i < 500; i++)
         {
-            if (!Closed && Get(condition)) { return; }
+            if (Get(condition)) { return; }
             Thread.Sleep(20);
         }
         Assert.Fail("timed out waiting for " + what + "; open: " + (Closed ? "closed" : string.Join(", ",
