@@ -83,12 +83,21 @@ public class FileTests
     }
 
     [Fact]
-    public void Exit_ClosesAnUnchangedProjectWithoutAsking()
+    public void Exit_SavesTheChangedProjectWhenAskedAndCloses()
     {
         using (RunningProgram program = new RunningProgram())
         {
+            string path = Sample.OpenIn(program);
+            program.Click(program.MainWindow, "setRemoveAllToolStripMenuItem");
+            program.Until(() => program.Layer.CurrentOpenDataFileModified && program.MainWindowEnabled(), "the change");
             program.Click(program.MainWindow, "exitToolStripMenuItem");
-            program.Until(() => program.Closed, "the program to close");
+            program.Answer(DialogResult.Yes);
+            program.Until(() => program.Closed && !program.Layer.CurrentOpenDataFileModified, "the save and the program to close");
+            System.Threading.Thread.Sleep(200);
+            Assert.False(program.ErrorLog.ErrorLogged);
+            OraclePermissionGeneratorDataInterfaceLayer saved = new OraclePermissionGeneratorDataInterfaceLayer(null, null, null);
+            saved.Load(path);
+            Assert.Equal(3, saved.GetRemovedObjectNames().Count);
         }
     }
 

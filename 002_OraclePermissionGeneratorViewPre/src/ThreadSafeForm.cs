@@ -15,8 +15,16 @@ namespace OraclePermissionGeneratorViewPresenterModel
         protected bool formClosingFlag;
         protected FormCloseDelegate formCloseOperation;
 
+        /// <summary>
+        /// A window that has been closed takes no more updates, such as the title that a save
+        /// still running at exit sets.
+        /// </summary>
         protected void CheckInvokeAndExecute(MethodInvoker inputDelegate)
         {
+            if (IsDisposed)
+            {
+                return;
+            }
             if (InvokeRequired)
             {
                 Invoke(inputDelegate);
