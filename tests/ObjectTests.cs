@@ -162,7 +162,7 @@ public class ObjectTests
                                                    .Select(name => RunningProgram.Field<Control>(window, name).Text).ToArray());
             Assert.Equal("Oracle Permission Generator", texts[0]);
             Assert.Equal("dba@example.com", texts[1]);
-            Assert.StartsWith("Application Version: 1.0.0", texts[2]);
+            Assert.Equal("Application Version: 1.0.0", texts[2]);
         }
     }
 }
