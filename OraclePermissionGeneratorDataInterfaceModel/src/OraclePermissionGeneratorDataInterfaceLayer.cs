@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using OraclePermissionGeneratorDataModel;
 using OraclePermissionGeneratorPersistenceModel;
@@ -169,22 +171,12 @@ namespace OraclePermissionGeneratorDataInterfaceModel
 
         public List<string> GetAddedObjectNames()
         {
-            List<string> names = new List<string>();
-            foreach (IGenerateableOracleObjectPermissionSet permissionSet in GetObjects())
-            {
-                if (permissionSet.AddFlag) { names.Add(permissionSet.ObjectName); }
-            }
-            return names;
+            return GetObjectNames(permissionSet => permissionSet.AddFlag);
         }
 
         public List<string> GetRemovedObjectNames()
         {
-            List<string> names = new List<string>();
-            foreach (IGenerateableOracleObjectPermissionSet permissionSet in GetObjects())
-            {
-                if (permissionSet.RemoveFlag) { names.Add(permissionSet.ObjectName); }
-            }
-            return names;
+            return GetObjectNames(permissionSet => permissionSet.RemoveFlag);
         }
 
         #endregion
@@ -220,12 +212,7 @@ namespace OraclePermissionGeneratorDataInterfaceModel
 
         public List<string> RoleGetReferencingObjects(string role)
         {
-            List<string> names = new List<string>();
-            foreach (IGenerateableOracleObjectPermissionSet permissionSet in GetObjects())
-            {
-                if (permissionSet.ObjectPermissions.GetMappings(role).Count != 0) { names.Add(permissionSet.ObjectName); }
-            }
-            return names;
+            return GetObjectNames(permissionSet => permissionSet.ObjectPermissions.GetMappings(role).Count != 0);
         }
 
         #endregion
@@ -271,18 +258,8 @@ namespace OraclePermissionGeneratorDataInterfaceModel
 
         public List<string> ObjectTypeToPermissionMapGetReferencingObjects(string objectType, string permission)
         {
-            List<string> names = new List<string>();
-            foreach (IGenerateableOracleObjectPermissionSet permissionSet in GetObjects())
-            {
-                if (permissionSet.ObjectType == objectType)
-                {
-                    foreach (IStringMapper rolePermission in permissionSet.ObjectPermissions)
-                    {
-                        if (rolePermission.MappedTo == permission) { names.Add(permissionSet.ObjectName); break; }
-                    }
-                }
-            }
-            return names;
+            return GetObjectNames(permissionSet => permissionSet.ObjectType == objectType &&
+                                                   permissionSet.ObjectPermissions.Any(rolePermission => rolePermission.MappedTo == permission));
         }
 
         #endregion
@@ -356,6 +333,14 @@ namespace OraclePermissionGeneratorDataInterfaceModel
         #endregion
 
         #region Private methods
+
+        /// <summary>
+        /// The names, in order, of the objects that match.
+        /// </summary>
+        private List<string> GetObjectNames(Func<IGenerateableOracleObjectPermissionSet, bool> match)
+        {
+            return GetObjects().Where(match).Select(permissionSet => permissionSet.ObjectName).ToList();
+        }
 
         private static void WritePrivilegeStatement(StreamWriter script, bool grant, bool generateRevokeStatements,
                                                     IStringMapper rolePermission, string qualifiedName)
