@@ -121,11 +121,7 @@ public sealed class RunningProgram : IDisposable
 
     public void Click(object owner, string controlName)
     {
-        Click(Field<object>(owner, controlName));
-    }
-
-    public void Click(object control)
-    {
+        object control = Field<object>(owner, controlName);
         // As a user, it waits for a disabled control to be enabled again.
         Until(() => control is Control ? ((Control)control).Enabled
                                        : ((ToolStripItem)control).Enabled && MainWindowEnabled(), control + " to be enabled");
