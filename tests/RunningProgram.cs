@@ -122,9 +122,11 @@ public sealed class RunningProgram : IDisposable
     public void Click(object owner, string controlName)
     {
         object control = Field<object>(owner, controlName);
-        // As a user, it waits for a disabled control to be enabled again.
+        // As a user, it waits for a disabled control to be enabled again, and clicks at a user's
+        // pace: never while a window that just closed is still leaving its modal loop.
         Until(() => control is Control ? ((Control)control).Enabled
                                        : ((ToolStripItem)control).Enabled && MainWindowEnabled(), control + " to be enabled");
+        Thread.Sleep(100);
         Do(delegate
         {
             if (control is ToolStripItem) { ((ToolStripItem)control).PerformClick(); }
