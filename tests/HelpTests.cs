@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using OraclePermissionGeneratorDataInterfaceModel;
 using OraclePermissionGeneratorViewPresenterModel;
 using Xunit;
 
@@ -14,7 +15,7 @@ public class HelpTests
         public void Close() { }
         public void Enable() { Calls.Add("Enable"); }
         public void Disable() { Calls.Add("Disable"); }
-        public void ShowHelpFile(string helpFilePath, string helpFileTopicUrl) { Calls.Add(helpFilePath + helpFileTopicUrl); }
+        public void ShowHelpFile(string helpFilePath, string helpFileTopicUrl) { Calls.Add(helpFilePath + "#" + helpFileTopicUrl); }
         public void PopulateObjectTypes(List<string> objectTypes) { }
         public void PopulateObjectOwner(string objectOwner) { }
     }
@@ -35,8 +36,11 @@ public class HelpTests
             string helpFile = program.Layer.HelpFilePath;
             Assert.Equal(new[] { "Disable", helpFile + "#AddObjectView", "Enable", "Disable", helpFile + "#Tutorial", "Enable" }, view.Calls);
             string help = File.ReadAllText(helpFile);
-            Assert.Contains("<h2 id=\"AddObjectView\">Add Object</h2>", help);
-            Assert.Contains("<h2 id=\"Tutorial\">Tutorial</h2>", help);
+            foreach (HelpTopic topic in System.Enum.GetValues(typeof(HelpTopic)))
+            {
+                string address = helpFile + "#" + program.Layer.GetHelpFileTopicUrl(topic);
+                Assert.Contains("id=\"" + address.Substring(address.IndexOf('#') + 1) + "\"", help);
+            }
         }
     }
 }

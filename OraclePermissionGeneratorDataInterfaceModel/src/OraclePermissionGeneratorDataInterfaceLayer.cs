@@ -38,7 +38,7 @@ namespace OraclePermissionGeneratorDataInterfaceModel
 
         public string GetHelpFileTopicUrl(HelpTopic helpTopic)
         {
-            return "#" + helpTopic;
+            return helpTopic.ToString();
         }
 
         #endregion
