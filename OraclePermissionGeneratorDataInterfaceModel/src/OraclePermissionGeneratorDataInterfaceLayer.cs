@@ -129,13 +129,13 @@ namespace OraclePermissionGeneratorDataInterfaceModel
 
         public void AddPermission(string objectName, string role, string permission)
         {
-            this.project.Objects[objectName].Permissions.Add(role, permission);
+            this.project.Objects[objectName].ObjectPermissions.Add(role, permission);
             this.currentOpenDataFileModified = true;
         }
 
         public void RemovePermission(string objectName, string role, string permission)
         {
-            this.project.Objects[objectName].Permissions.Remove(role, permission);
+            this.project.Objects[objectName].ObjectPermissions.Remove(role, permission);
             this.currentOpenDataFileModified = true;
         }
 
@@ -231,7 +231,7 @@ namespace OraclePermissionGeneratorDataInterfaceModel
 
         public List<string> GetPermissions(string objectName, string role)
         {
-            return this.project.Objects[objectName].Permissions.GetMappings(role);
+            return this.project.Objects[objectName].ObjectPermissions.GetMappings(role);
         }
 
         public IStringMapperCollection GetMasterObjectTypeToPermissionMapCollection()

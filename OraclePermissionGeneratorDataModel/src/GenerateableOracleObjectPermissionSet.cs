@@ -10,7 +10,7 @@ namespace OraclePermissionGeneratorDataModel
             ObjectOwner = objectOwner;
             AddFlag = addFlag;
             RemoveFlag = removeFlag;
-            Permissions = objectPermissions;
+            ObjectPermissions = objectPermissions;
         }
 
         public string ObjectName { get; private set; }
@@ -18,9 +18,9 @@ namespace OraclePermissionGeneratorDataModel
         public string ObjectOwner { get; private set; }
         public bool AddFlag { get; set; }
         public bool RemoveFlag { get; set; }
-        public RoleToPermissionMapCollection Permissions { get; private set; }
+        public RoleToPermissionMapCollection ObjectPermissions { get; private set; }
 
-        public IRoleToPermissionMapCollection ObjectPermissions
-        { get { return Permissions; } }
+        IRoleToPermissionMapCollection IGenerateableOracleObjectPermissionSet.ObjectPermissions
+        { get { return ObjectPermissions; } }
     }
 }

@@ -30,7 +30,7 @@ namespace OraclePermissionGeneratorPersistenceModel
                                          new XAttribute("Owner", permissionSet.ObjectOwner),
                                          new XAttribute("Add", permissionSet.AddFlag),
                                          new XAttribute("Remove", permissionSet.RemoveFlag),
-                                         MappersToElement("RoleToPermissionMap", permissionSet.Permissions)));
+                                         MappersToElement("RoleToPermissionMap", permissionSet.ObjectPermissions)));
             }
 
             new XDocument(new XElement(rootElementName,
