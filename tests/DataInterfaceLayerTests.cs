@@ -100,4 +100,18 @@ public class DataInterfaceLayerTests
             Assert.Equal(severity != ErrorSeverity.GranularDebug, File.Exists(path));
         }
     }
+
+    [Fact]
+    public void ErrorLog_WritesAnEntryThatHasNoException()
+    {
+        string path = Path.GetTempFileName();
+        using (ApplicationErrorLogger log = new ApplicationErrorLogger(path))
+        {
+            log.OpenLog();
+            log.LogError(new ApplicationError(2, "test", "no exception", ErrorSeverity.Warning, null));
+            log.CloseLog();
+        }
+        Assert.Contains("Description: no exception", File.ReadAllText(path));
+        File.Delete(path);
+    }
 }

@@ -90,9 +90,17 @@ public class FileTests
             string path = Sample.OpenIn(program);
             program.Click(program.MainWindow, "setRemoveAllToolStripMenuItem");
             program.Until(() => program.Layer.CurrentOpenDataFileModified && program.MainWindowEnabled(), "the change");
+            // Enough objects that the save takes a while; the close must still wait for it.
+            for (int i = 0; i < 3000; i++)
+            {
+                program.Layer.AddObjectPermissionSet("T" + i, "TABLE", "APPOWNER", false, false, new OraclePermissionGeneratorDataModel.RoleToPermissionMapCollection());
+            }
+            bool modifiedAtClose = true;
+            program.Get(() => { program.MainWindow.FormClosed += delegate { modifiedAtClose = program.Layer.CurrentOpenDataFileModified; }; return true; });
             program.Click(program.MainWindow, "exitToolStripMenuItem");
             program.Answer(DialogResult.Yes);
-            program.Until(() => program.Closed && !program.Layer.CurrentOpenDataFileModified, "the save and the program to close");
+            program.Until(() => program.Closed, "the program to close");
+            Assert.False(modifiedAtClose);
             System.Threading.Thread.Sleep(200);
             Assert.False(program.ErrorLog.ErrorLogged);
             OraclePermissionGeneratorDataInterfaceLayer saved = new OraclePermissionGeneratorDataInterfaceLayer(null, null, null);

@@ -109,15 +109,17 @@ namespace ErrorLoggingModel
             message.Append ("Number: " + error.Number.ToString() + lineBreakToken);
             message.Append ("Description: " + error.Description + lineBreakToken);
             message.Append ("Exception:" + lineBreakToken);
-            // CausingException must not be null here; a missing exception throws before anything
-            // is written.
-            message.Append (
-                indentString(
-                    error.CausingException.GetType() + ": " + error.CausingException.Message + lineBreakToken + error.CausingException.StackTrace + lineBreakToken,
-                    3) + lineBreakToken);
+            // An entry may leave CausingException null; its exception parts are then left empty.
+            if (error.CausingException != null)
+            {
+                message.Append (
+                    indentString(
+                        error.CausingException.GetType() + ": " + error.CausingException.Message + lineBreakToken + error.CausingException.StackTrace + lineBreakToken,
+                        3) + lineBreakToken);
+            }
             message.Append ("Exception InnerException: " + lineBreakToken);
             message.Append (
-                indentString(error.CausingException.InnerException + lineBreakToken, 3)
+                indentString((error.CausingException == null ? null : error.CausingException.InnerException) + lineBreakToken, 3)
                 
                 + lineBreakToken);
             // A write failure is rethrown before errorLogged is updated, so a failed entry never

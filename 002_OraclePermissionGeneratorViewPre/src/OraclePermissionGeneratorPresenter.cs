@@ -1187,9 +1187,11 @@ namespace OraclePermissionGeneratorViewPresenterModel
             {
                 this.SetErrorProperties("Error saving file", "Critical Error",
                                                ErrorSeverity.Critical, 26, ToString(), new List<ISolitaryView>());
+                threadReturnedFlag = 0;
                 this.ExecuteInThread(delegate
                                      {
-                                         this._dataInterfaceLayer.Save(filePath);
+                                         try { this._dataInterfaceLayer.Save(filePath); }
+                                         finally { threadReturnedFlag = 1; }
                                          // The title is read back from CurrentOpenDataFilePath
                                          // rather than built from filePath. It therefore shows
                                          // whatever the data layer reports after Save.
@@ -1201,6 +1203,13 @@ namespace OraclePermissionGeneratorViewPresenterModel
                                              this.EnableMainContainerView();
                                          }
                                      });
+
+                // A save from the unsaved-changes prompt (disableMainContainerView false) is waited
+                // for, so the open or exit that follows it cannot race the write.
+                while (!disableMainContainerView && threadReturnedFlag == 0)
+                {
+                    Thread.Sleep(this.threadCheckIterationTime);
+                }
             }
             else
             {
@@ -1456,7 +1465,8 @@ namespace OraclePermissionGeneratorViewPresenterModel
                 {
                     // Both arguments are false. The first means an already known file path is
                     // reused without a dialog. The second means SaveFile does not re-enable the
-                    // main view, which the caller disabled and will re-enable itself.
+                    // main view, which the caller disabled and will re-enable itself, and that
+                    // SaveFile returns only once the file is written.
                     this.SaveFile(false, false);
                 }
             }
