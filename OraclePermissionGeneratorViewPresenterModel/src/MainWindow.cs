@@ -480,10 +480,10 @@ namespace OraclePermissionGeneratorViewPresenterModel
 					// The cell rectangle is in grid coordinates, while e.X and e.Y are relative to
 					// the cell. Their sum is a point inside the grid: a cell at 120,40 clicked at
 					// 5,7 shows the menu at 125,47.
-					System.Drawing.Rectangle r = objectGrid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
+					System.Drawing.Rectangle cellRectangle = objectGrid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
 
 					// sender is objectGrid, so the point is interpreted relative to the grid.
-					this.objectGridContextMenu.Show((Control)sender, r.Left + e.X, r.Top + e.Y);
+					this.objectGridContextMenu.Show((Control)sender, cellRectangle.Left + e.X, cellRectangle.Top + e.Y);
 				}
             }
         }

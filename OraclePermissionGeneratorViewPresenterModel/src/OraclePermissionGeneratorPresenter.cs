@@ -37,7 +37,7 @@ namespace OraclePermissionGeneratorViewPresenterModel
         private bool exitInitiated;
         private bool threadedOperationComplete;
         private int threadCheckIterationTime = 20;
-        private Dictionary<IView, HelpTopic> viewTypeToHelpTopicMap;
+        private Dictionary<IView, HelpTopic> viewToHelpTopicMap;
         private string errorMessage;
         private string errorMessageTitle;
         private ErrorSeverity errorSeverity;
@@ -106,7 +106,7 @@ namespace OraclePermissionGeneratorViewPresenterModel
             // This second call clears the map and rebuilds it, so the help lookup keys are the
             // injected views that are actually shown. Without it, ShowHelpTopic on an injected
             // view would find no entry.
-            SetupViewTypeToHelpTopicMap();
+            SetupViewToHelpTopicMap();
         }
 
         /// <summary>
@@ -141,8 +141,8 @@ namespace OraclePermissionGeneratorViewPresenterModel
             this._errorLog = errorLog;
             this.exitInitiated = false;
             this.threadedOperationComplete = false;
-            this.viewTypeToHelpTopicMap = new Dictionary<IView, HelpTopic>();
-            SetupViewTypeToHelpTopicMap();
+            this.viewToHelpTopicMap = new Dictionary<IView, HelpTopic>();
+            SetupViewToHelpTopicMap();
         }
 
         #endregion
@@ -1001,7 +1001,7 @@ namespace OraclePermissionGeneratorViewPresenterModel
 
         #region Main container view and help
 
-        public void ShowMainContainverView()
+        public void ShowMainContainerView()
         {
             this._mainContainerView.Show();
         }
@@ -1021,7 +1021,7 @@ namespace OraclePermissionGeneratorViewPresenterModel
                 string helpFilePath = this._dataInterfaceLayer.HelpFilePath;
                 // The dictionary indexer throws for a view missing from the map. The catch below
                 // turns that into an Information error message.
-                HelpTopic helpTopic = this.viewTypeToHelpTopicMap[currentView];
+                HelpTopic helpTopic = this.viewToHelpTopicMap[currentView];
                 string helpFileTopicUrl = this._dataInterfaceLayer.GetHelpFileTopicUrl(helpTopic);
                 currentView.ShowHelpFile(helpFilePath, helpFileTopicUrl);
             }
@@ -1485,13 +1485,13 @@ namespace OraclePermissionGeneratorViewPresenterModel
                 this._objectView.AddRole(role);
             }
 
-            List<IGenerateableOracleObjectPermissionSet> sortedObjectList = new List<IGenerateableOracleObjectPermissionSet>();
+            List<IGenerateableOracleObjectPermissionSet> objectList = new List<IGenerateableOracleObjectPermissionSet>();
             foreach (IGenerateableOracleObjectPermissionSet oracleObjectPermissionSet in this._dataInterfaceLayer.GetObjects())
             {
-                sortedObjectList.Add(oracleObjectPermissionSet);
+                objectList.Add(oracleObjectPermissionSet);
             }
 
-            this._objectView.Populate(sortedObjectList);
+            this._objectView.Populate(objectList);
         }
 
         /// <summary>
@@ -1515,16 +1515,16 @@ namespace OraclePermissionGeneratorViewPresenterModel
         /// The help map is keyed by view instance, not view type. A view that is not registered
         /// here makes the lookup in ShowHelpTopic throw. Several views share the MainPage topic.
         /// </summary>
-        private void SetupViewTypeToHelpTopicMap()
+        private void SetupViewToHelpTopicMap()
         {
-            this.viewTypeToHelpTopicMap.Clear();
-            this.viewTypeToHelpTopicMap.Add(this._mainContainerView, HelpTopic.MainPage);
-            this.viewTypeToHelpTopicMap.Add(this._addObjectView, HelpTopic.AddObjectView);
-            this.viewTypeToHelpTopicMap.Add(this._statisticsView, HelpTopic.StatisticsView);
-            this.viewTypeToHelpTopicMap.Add(this._setDefaultObjectOwnerView, HelpTopic.SetDefaultObjectOwnerView);
-            this.viewTypeToHelpTopicMap.Add(this._stringMapperCollectionModificationView, HelpTopic.MainPage);
-            this.viewTypeToHelpTopicMap.Add(this._addStringMapperView, HelpTopic.MainPage);
-            this.viewTypeToHelpTopicMap.Add(this._removeStringMapperErrorView, HelpTopic.MainPage);
+            this.viewToHelpTopicMap.Clear();
+            this.viewToHelpTopicMap.Add(this._mainContainerView, HelpTopic.MainPage);
+            this.viewToHelpTopicMap.Add(this._addObjectView, HelpTopic.AddObjectView);
+            this.viewToHelpTopicMap.Add(this._statisticsView, HelpTopic.StatisticsView);
+            this.viewToHelpTopicMap.Add(this._setDefaultObjectOwnerView, HelpTopic.SetDefaultObjectOwnerView);
+            this.viewToHelpTopicMap.Add(this._stringMapperCollectionModificationView, HelpTopic.MainPage);
+            this.viewToHelpTopicMap.Add(this._addStringMapperView, HelpTopic.MainPage);
+            this.viewToHelpTopicMap.Add(this._removeStringMapperErrorView, HelpTopic.MainPage);
         }
 
         /// <summary>

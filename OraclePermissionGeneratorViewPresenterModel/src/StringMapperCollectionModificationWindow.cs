@@ -339,8 +339,8 @@ namespace OraclePermissionGeneratorViewPresenterModel
                     // e.X and e.Y are relative to the cell, so the cell's grid position is added.
                     // For a cell at (175, 22) clicked at (10, 5), the menu opens at (185, 27) in
                     // grid coordinates.
-                    System.Drawing.Rectangle mouseLocation = StringMapperCollectionGrid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
-                    StringMapperCollectionGridContextMenu.Show(((Control)sender), (mouseLocation.Left + e.X), (mouseLocation.Top + e.Y));
+                    System.Drawing.Rectangle cellRectangle = StringMapperCollectionGrid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
+                    StringMapperCollectionGridContextMenu.Show(((Control)sender), (cellRectangle.Left + e.X), (cellRectangle.Top + e.Y));
                 }
             }
         }
