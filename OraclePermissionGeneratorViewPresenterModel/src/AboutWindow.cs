@@ -62,7 +62,7 @@ namespace OraclePermissionGeneratorViewPresenterModel
             // Appends the product version to the designer's "Application Version: " prefix, so it
             // must follow InitializeComponent and run only once per instance.
             ApplicationVersionLabel.Text = ApplicationVersionLabel.Text 
-                                         + System.Windows.Forms.Application.ProductVersion.ToString();
+                                         + System.Windows.Forms.Application.ProductVersion;
         }
 
         #endregion Construction

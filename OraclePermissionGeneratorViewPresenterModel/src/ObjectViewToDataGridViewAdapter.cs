@@ -171,15 +171,12 @@ namespace OraclePermissionGeneratorViewPresenterModel
     /// </summary>
     private void ImplementUpdateObject(IGenerateableOracleObjectPermissionSet inputObject)
     {
-      DataGridViewRow currentRow;
       DataGridViewRow rowToUpdate;
 
-      currentRow = null;
       rowToUpdate = null;
 
-      foreach (DataGridViewRow rowVariable in _underlyingDataGridView.Rows)
+      foreach (DataGridViewRow currentRow in _underlyingDataGridView.Rows)
       {
-        currentRow = rowVariable;
         if ((string)currentRow.Cells[objectNameColumnName].Value == inputObject.ObjectName)
         {
           rowToUpdate = currentRow;
@@ -242,18 +239,14 @@ namespace OraclePermissionGeneratorViewPresenterModel
     }
     private void ImplementRemoveObject(string objectName)
     {
-      DataGridViewRow currentRow;
       DataGridViewRow rowToRemove;
 
-      currentRow = null;
       rowToRemove = null;
 
       // The loop does not stop at a match. If several rows share the name, only the last matching
       // row is removed.
-      foreach (DataGridViewRow rowVariable in _underlyingDataGridView.Rows)
+      foreach (DataGridViewRow currentRow in _underlyingDataGridView.Rows)
       {
-        currentRow = rowVariable;
-
         // See if this row is the one we want to delete.
         if ((string)currentRow.Cells[_underlyingDataGridView.Columns[objectNameColumnName].Index].Value == objectName)
         {
@@ -273,17 +266,13 @@ namespace OraclePermissionGeneratorViewPresenterModel
     }
     private void ImplementRemoveRole(string roleName)
     {
-      DataGridViewColumn currentColumn;
       DataGridViewColumn columnToDelete;
 
-      currentColumn = null;
       columnToDelete = null;
 
       // Find the column representing the role to remove.
-      foreach (DataGridViewColumn columnVariable in _underlyingDataGridView.Columns)
+      foreach (DataGridViewColumn currentColumn in _underlyingDataGridView.Columns)
       {
-        currentColumn = columnVariable;
-
         // This does not stop at a match, but AddRole rejects duplicate names, so at most one
         // column can match.
         if (currentColumn.Name == roleName + roleColumnNameSuffix)
@@ -318,11 +307,8 @@ namespace OraclePermissionGeneratorViewPresenterModel
 
       foreach (DataGridViewRow currentRow in _underlyingDataGridView.Rows)
       {
-        // Cast the cells to checkbox cells because we KNOW that is what
-        // they are (from the Setup function below), and then
-        // assign values to them.
-        ((DataGridViewCheckBoxCell)currentRow.Cells[addColumnName]).Value = true;
-        ((DataGridViewCheckBoxCell)currentRow.Cells[removeColumnName]).Value = false;
+        currentRow.Cells[addColumnName].Value = true;
+        currentRow.Cells[removeColumnName].Value = false;
       }
 
       _presenter.MainContainerView.EnableObjectViewAddRemoveFlagEvents();
@@ -334,11 +320,8 @@ namespace OraclePermissionGeneratorViewPresenterModel
 
       foreach (DataGridViewRow currentRow in _underlyingDataGridView.Rows)
       {
-        // Cast the cells to checkbox cells because we KNOW that is what
-        // they are (from the Setup function below), and then
-        // assign values to them.
-        ((DataGridViewCheckBoxCell)currentRow.Cells[addColumnName]).Value = false;
-        ((DataGridViewCheckBoxCell)currentRow.Cells[removeColumnName]).Value = true;
+        currentRow.Cells[addColumnName].Value = false;
+        currentRow.Cells[removeColumnName].Value = true;
       }
 
       _presenter.MainContainerView.EnableObjectViewAddRemoveFlagEvents();

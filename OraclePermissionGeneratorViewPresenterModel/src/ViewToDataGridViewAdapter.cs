@@ -28,8 +28,7 @@ namespace OraclePermissionGeneratorViewPresenterModel
 
         protected void CheckInvokeAndExecute(ParameterlessControlInvokeDelegate inputDelegate)
         {
-            bool doInvokeExecution = _underlyingDataGridView.InvokeRequired;
-            if (doInvokeExecution)
+            if (_underlyingDataGridView.InvokeRequired)
             {
                 // Invoke blocks until the UI thread has run the delegate, so callers see the
                 // change done on return.
