@@ -226,7 +226,7 @@ namespace OraclePermissionGeneratorViewPresenterModel
       // first two columns aren't roles.
       _underlyingDataGridView.Columns.Insert(roleColumnCount + 2, column);
       // With 0 roles, the first role goes in at index 2, and Add and Remove move to 3 and 4. A
-      // second role goes in at 3, ahead of the first, so the newest role column is always the one
+      // second role goes in at 3, after the first, so the newest role column is always the one
       // next to Add.
       roleColumnCount++;
     }
